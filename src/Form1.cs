@@ -189,6 +189,7 @@ namespace FenraVex
             {
                 flowControlComboBox.SelectedIndex = flowControlIndex;
             }
+            addApostrophe.Checked = SelectedApostrophe; // Select Saved Apostrophe
         }
 
         public void ResetEmptySerialPort()
