@@ -17,7 +17,7 @@ namespace System.Management
         }
 
         /// <summary>
-        /// One Win32_SerialPort object a port that SerialPort.GetPortNames() finds: DeviceId is its name,
+        /// One Win32_SerialPort object for each port that SerialPort.GetPortNames() finds: DeviceId is its name,
         /// Caption the name of its driver in sysfs, else the device that its name links to.
         /// </summary>
         public List<ManagementObject> Get()
