@@ -165,26 +165,34 @@ namespace FenraVex
             }
 
             // Select Current Stop Bits
+            var stopBitsString = "1";
             switch (SelectedStopBits)
             {
                 case StopBits.None:
+                    stopBitsString = "0";
                     break;
                 case StopBits.One:
+                    stopBitsString = "1";
                     break;
                 case StopBits.Two:
+                    stopBitsString = "2";
                     break;
-                case StopBits.OnePointFive:
+                case StopBits.OnePointFive: // 1.5 is not listed: keep 1
                     break;
             }
-            int stopBitsIndex = stopBitsComboBox.Items.IndexOf("1");
+            int stopBitsIndex = stopBitsComboBox.Items.IndexOf(stopBitsString);
             if (stopBitsIndex >= 0)
             {
                 stopBitsComboBox.SelectedIndex = stopBitsIndex;
             }
 
             // Select Current Flow Control
-            var flowControlStringType = Enum.GetName(typeof(Handshake), Handshake.None);
+            var flowControlStringType = Enum.GetName(typeof(Handshake), SelectedFlowControl);
             int flowControlIndex = flowControlComboBox.Items.IndexOf(flowControlStringType);
+            if (flowControlIndex < 0) // RequestToSend kinds are not listed: keep None
+            {
+                flowControlIndex = flowControlComboBox.Items.IndexOf("None");
+            }
             if (flowControlIndex >= 0)
             {
                 flowControlComboBox.SelectedIndex = flowControlIndex;

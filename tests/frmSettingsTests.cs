@@ -18,15 +18,16 @@ namespace FenraVex.Tests
     {
         const string Port = "/dev/ttyUSB0";
 
-        static void Save(string port, int baudRate, int dataBits, Parity parity, bool apostrophe)
+        static void Save(string port, int baudRate, int dataBits, Parity parity, bool apostrophe,
+            StopBits stopBits = StopBits.One, Handshake flowControl = Handshake.None)
         {
             var settings = Properties.Settings.Default;
             settings.SelectedPort = port;
             settings.SelectedBaudRate = baudRate;
             settings.SelectedDataBits = dataBits;
             settings.SelectedParity = parity;
-            settings.SelectedStopBits = StopBits.One;
-            settings.SelectedFlowControl = Handshake.None;
+            settings.SelectedStopBits = stopBits;
+            settings.SelectedFlowControl = flowControl;
             settings.SelectedApostrophe = apostrophe;
             settings.Save();
         }
@@ -67,7 +68,7 @@ namespace FenraVex.Tests
         [Fact]
         public void StartListsPortsFillsBoxesAndSelectsSavedProperties()
         {
-            Save(Port + ": a description from before", 57600, 7, Parity.Odd, false);
+            Save(Port + ": a description from before", 57600, 7, Parity.Odd, false, StopBits.Two, Handshake.XOnXOff);
             Start(form =>
             {
                 Assert.Equal(SerialPort.GetPortNames().OrderBy(n => n),
@@ -81,8 +82,8 @@ namespace FenraVex.Tests
                 Assert.Equal("57600", Selected(form, "baudRateComboBox"));
                 Assert.Equal("7", Selected(form, "dataBitsComboBox"));
                 Assert.Equal("Odd", Selected(form, "parityComboBox"));
-                Assert.Equal("1", Selected(form, "stopBitsComboBox"));
-                Assert.Equal("None", Selected(form, "flowControlComboBox"));
+                Assert.Equal("2", Selected(form, "stopBitsComboBox"));
+                Assert.Equal("XOnXOff", Selected(form, "flowControlComboBox"));
                 Assert.True(Get<Button>(form, "confirmButton").Enabled);
                 Assert.Equal("Serial Port saved properties.", Get<Label>(form, "txtLabel").Text);
                 Assert.Equal(System.Drawing.Color.Green, Get<Label>(form, "txtLabel").ForeColor);
@@ -92,12 +93,15 @@ namespace FenraVex.Tests
         [Fact]
         public void SavedValuesNotInTheListsLeaveTheirBoxesUnselected()
         {
-            Save(Port, 300, 5, Parity.Mark, false);
+            Save(Port, 300, 5, Parity.Mark, false, StopBits.OnePointFive, Handshake.RequestToSend);
             Start(form =>
             {
                 Assert.Null(Selected(form, "baudRateComboBox"));
                 Assert.Null(Selected(form, "dataBitsComboBox"));
                 Assert.Null(Selected(form, "parityComboBox"));
+                // The stop bits and flow control boxes are disabled: they keep 1 and None.
+                Assert.Equal("1", Selected(form, "stopBitsComboBox"));
+                Assert.Equal("None", Selected(form, "flowControlComboBox"));
             });
         }
 
@@ -125,7 +129,7 @@ namespace FenraVex.Tests
         [Fact]
         public void ConfirmSavesTheChoicesAndTheNextStartShowsThem()
         {
-            Save("COM1", 19200, 8, Parity.None, false);
+            Save("COM1", 19200, 8, Parity.None, false, StopBits.Two, Handshake.XOnXOff);
             string portItem = null;
             var closed = Start(form =>
             {
@@ -140,7 +144,7 @@ namespace FenraVex.Tests
             Assert.Equal(DialogResult.OK, closed.DialogResult);
             Assert.Equal(portItem, closed.SelectedPort);
             Assert.Equal(115200, closed.SelectedBaudRate);
-            Assert.Equal(StopBits.One, closed.SelectedStopBits);
+            Assert.Equal(StopBits.Two, closed.SelectedStopBits);
 
             Properties.Settings.Default.Reload();
             var saved = Properties.Settings.Default;
@@ -148,8 +152,8 @@ namespace FenraVex.Tests
             Assert.Equal(115200, saved.SelectedBaudRate);
             Assert.Equal(7, saved.SelectedDataBits);
             Assert.Equal(Parity.Even, saved.SelectedParity);
-            Assert.Equal(StopBits.One, saved.SelectedStopBits);
-            Assert.Equal(Handshake.None, saved.SelectedFlowControl);
+            Assert.Equal(StopBits.Two, saved.SelectedStopBits);
+            Assert.Equal(Handshake.XOnXOff, saved.SelectedFlowControl);
             Assert.True(saved.SelectedApostrophe);
 
             Start(form =>
