@@ -97,6 +97,7 @@ namespace FenraVex
             // 
             // baudRateComboBox
             // 
+            baudRateComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             baudRateComboBox.FormattingEnabled = true;
             baudRateComboBox.Location = new Point(114, 146);
             baudRateComboBox.Name = "baudRateComboBox";
@@ -115,6 +116,7 @@ namespace FenraVex
             // 
             // dataBitsComboBox
             // 
+            dataBitsComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             dataBitsComboBox.FormattingEnabled = true;
             dataBitsComboBox.Location = new Point(114, 191);
             dataBitsComboBox.Name = "dataBitsComboBox";
@@ -133,6 +135,7 @@ namespace FenraVex
             // 
             // parityComboBox
             // 
+            parityComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             parityComboBox.FormattingEnabled = true;
             parityComboBox.Location = new Point(114, 233);
             parityComboBox.Name = "parityComboBox";

@@ -1,6 +1,7 @@
 using System;
 using System.IO.Ports;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Xunit;
@@ -62,6 +63,19 @@ namespace FenraVex.Tests
         static string Selected(Form form, string name) => Get<ComboBox>(form, name).SelectedItem?.ToString();
 
         static void Choose(Form form, string name, object item) => Get<ComboBox>(form, name).SelectedItem = item;
+
+        /// <summary>
+        /// Types text into a box as the keyboard does, one WM_CHAR message a key.
+        /// </summary>
+        static void Type(Form form, string name, string text)
+        {
+            var box = Get<ComboBox>(form, name);
+            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (var key in text)
+            {
+                wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x0102, (IntPtr)key, IntPtr.Zero) });
+            }
+        }
 
         static string PortItem(Form form) => Items(form, "portComboBox").First(item => item.StartsWith(Port + ": "));
 
@@ -130,7 +144,7 @@ namespace FenraVex.Tests
         public void ConfirmSavesTheChoicesAndTheNextStartShowsThem()
         {
             Save("COM1", 19200, 8, Parity.None, false, StopBits.Two, Handshake.XOnXOff);
-            string portItem = null;
+            string portItem = null, shown = null;
             var closed = Start(form =>
             {
                 portItem = PortItem(form);
@@ -163,7 +177,14 @@ namespace FenraVex.Tests
                 Assert.Equal("7", Selected(form, "dataBitsComboBox"));
                 Assert.Equal("Even", Selected(form, "parityComboBox"));
                 Assert.True(Get<CheckBox>(form, "addApostrophe").Checked);
+
+                // Typing into the baud rate box picks a listed rate, and Confirm saves what it shows.
+                Type(form, "baudRateComboBox", "300");
+                shown = Selected(form, "baudRateComboBox");
+                Get<Button>(form, "confirmButton").PerformClick();
             });
+            Properties.Settings.Default.Reload();
+            Assert.Equal(shown, Properties.Settings.Default.SelectedBaudRate.ToString());
         }
 
         [Theory]
