@@ -77,8 +77,7 @@ namespace FenraVex
 
             //Get/Set Current Port Name substring from properties.  Select the port in ComboBox if found.
             var comPortName = getComPortSubstring(SelectedPort);
-            var selectedComPortName = comPortName;
-            selectedComPortName = portComboBox.Items.OfType<string>().Where(n => getComPortSubstring(n) == comPortName).FirstOrDefault();
+            var selectedComPortName = portComboBox.Items.OfType<string>().Where(n => getComPortSubstring(n) == comPortName).FirstOrDefault();
             if (!String.IsNullOrEmpty(selectedComPortName) && portComboBox.Items.Contains(selectedComPortName))
             {
                 portComboBox.SelectedIndex = portComboBox.Items.IndexOf(selectedComPortName);
@@ -259,8 +258,7 @@ namespace FenraVex
 
         private string getComPortSubstring(string port)
         {
-            var firstSubString = port.Split(':').First();
-            return firstSubString;  // should be COM1 if port showed as "COM1: blah blah blag"
+            return port.Split(':').First();  // should be COM1 if port showed as "COM1: blah blah blag"
         }
 
         /// <summary>
