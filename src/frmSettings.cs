@@ -186,8 +186,8 @@ namespace FenraVex
             }
 
             // Select Current Flow Control
-            var flowControlStringType = Enum.GetName(typeof(Handshake), SelectedFlowControl);
-            int flowControlIndex = flowControlComboBox.Items.IndexOf(flowControlStringType);
+            var flowControlString = Enum.GetName(typeof(Handshake), SelectedFlowControl);
+            int flowControlIndex = flowControlComboBox.Items.IndexOf(flowControlString);
             if (flowControlIndex < 0) // RequestToSend kinds are not listed: keep None
             {
                 flowControlIndex = flowControlComboBox.Items.IndexOf("None");
